@@ -19,7 +19,7 @@ public class JobTests {
 	[InlineData ("Score=0 Car=4 bus1", "plays touch\nbus1: Score 0 Car 0 | score 0, shown: lock ring0\n")]
 	[InlineData ("Score=45000 Car=0 bus2", "Score 25000 Car 1 | score 45000, shown: ring1\n")]
 	[InlineData ("Score=19999 Car=0 bus2", "Score 19999 Car 0 | score 19999, shown: lock ring1\n")]
-	[InlineData ("Score=0 selectButton", "Score 0 Car 0 | score 0, shown: lock\n")]
+	[InlineData ("Score=0 Car=0 selectButton", "Score 0 Car 0 | score 0, shown: lock\n")]
 	[InlineData ("Score=0 bus1 selectButton", "lock ring0 loading | loaded level 13")]
 	[InlineData ("backButton", "loaded level 0\n")]
 	// 6
