@@ -29,7 +29,7 @@ public class Program {
 				PlayerPrefs.SetInt (word [0], int.Parse (word [1]));
 			else
 				Send (arg);
-			string line = arg + ": Score " + PlayerPrefs.GetInt ("Score") + " Car " + PlayerPrefs.GetInt ("Car") + " | " + show?.Invoke ();
+			string line = arg + ": Score " + PlayerPrefs.GetInt ("Score") + " Car " + PlayerPrefs.GetInt ("Car") + (show == null ? "" : " | " + show ());
 			if (GameObject.scene.Count == 0 && (wasOpen || word [0] == "LoadLevel")) {
 				int level = Application.loadedLevel;
 				show = () => "level " + level;
@@ -89,8 +89,8 @@ public class Program {
 		}
 		Send ("Start");
 		show = () => "level 13:" + Shown (cars.vehicles.Concat (cars.trailers).ToArray ()) + ", "
-			+ (main.GetComponent<Camera> ().enabled ? "Main Camera" : "inside camera") + " at " + main.transform.position + ", clicks " + cameras.click
-			+ ", follows " + follow.target?.gameObject.name + " " + follow.distance + "/" + follow.height + ", controller on "
-			+ controller.target?.gameObject.name + " " + controller.smoothFollowSettings.distance + "/" + controller.smoothFollowSettings.height;
+			+ (main.GetComponent<Camera> ().enabled ? "Main" : "inside") + " camera on, clicks " + cameras.click
+			+ ", follows " + follow.target?.gameObject.name + " " + follow.distance + "/" + follow.height + ", controller on " + controller.target?.gameObject.name
+			+ " " + controller.smoothFollowSettings.distance + "/" + controller.smoothFollowSettings.height + ", Main Camera at " + main.transform.position;
 	}
 }

@@ -32,8 +32,8 @@ public class JobTests {
 	[InlineData ("Car=1 LoadLevel=13 tilt=-1", "vehicle1 z -837 wheel 12,")]
 	[InlineData ("Car=1 LoadLevel=13 tilt=3", "vehicle1 z -853 wheel -12,")]
 	// 8, and 9: behind and above pivot4 at (40, 0, -845)
-	[InlineData ("Car=0 LoadLevel=13 UpdateAngles", "inside camera at (0.0, 0.0, 0.0), clicks 1, follows  10/5")]
-	[InlineData ("Car=0 LoadLevel=13 UpdateAngles UpdateAngles", ", Main Camera at (0.0, 0.0, 0.0), clicks 2, follows  15/5")]
+	[InlineData ("Car=0 LoadLevel=13 UpdateAngles", "inside camera on, clicks 1, follows  10/5")]
+	[InlineData ("Car=0 LoadLevel=13 UpdateAngles UpdateAngles", "Main camera on, clicks 2, follows  15/5")]
 	[InlineData ("Car=4 LoadLevel=13 tilt=0 tilt=0 tilt=0 tilt=0 tilt=0", "at (40.0, 6.0, -856.0)")]
 	public void PlayerSees (string args, string seen) {
 		Assert.Contains (seen, Play (args));
